@@ -1,13 +1,11 @@
 using System.Drawing;
 using MindFusion.Reporting;
-using MindFusion.Reporting.Design;
 using System.Drawing.Design;
 using System.Drawing;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
-using MindFusion.Reporting.Charting;
 using MindFusion.Reporting.Data;
 using MindFusion.Reporting.WinForms;
 

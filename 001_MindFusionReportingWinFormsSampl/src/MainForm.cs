@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using MindFusion.Reporting;
 using MindFusion.Reporting.Evaluation;
 
-using MindFusion.Reporting.Charting;
 using MindFusion.Reporting.Data;
 using MindFusion.Reporting.WinForms;
 

@@ -262,7 +262,7 @@ namespace MindFusion.Reporting.WinForms.Samples.CS.SideBySideReport
             this.dataRange2.Location = new MindFusion.Reporting.Location(2F, 42F);
             this.dataRange2.MasterDetailRelation = "CategoriesProducts";
             this.dataRange2.Name = "dataRange2";
-            this.dataRange2.Size = new System.Nullable<MindFusion.Reporting.Dimension>(new MindFusion.Reporting.Dimension(98F, MindFusion.Reporting.MeasureUnit.Mass, 8F, MindFusion.Reporting.MeasureUnit.Millimeter));
+            this.dataRange2.Size = new System.Nullable<MindFusion.Reporting.Dimension>(new MindFusion.Reporting.Dimension(98F, MindFusion.Reporting.MeasureUnit.Percent, 8F, MindFusion.Reporting.MeasureUnit.Millimeter));
             // 
             // dataRangeSection1
             // 
@@ -272,7 +272,7 @@ namespace MindFusion.Reporting.WinForms.Samples.CS.SideBySideReport
             this.dataRangeSection1.Items.Add(this.label5);
             this.dataRangeSection1.Items.Add(this.label9);
             this.dataRangeSection1.Name = "dataRangeSection1";
-            this.dataRangeSection1.Size = new System.Nullable<MindFusion.Reporting.Dimension>(new MindFusion.Reporting.Dimension(98F, MindFusion.Reporting.MeasureUnit.Mass, 8F, MindFusion.Reporting.MeasureUnit.Millimeter));
+            this.dataRangeSection1.Size = new System.Nullable<MindFusion.Reporting.Dimension>(new MindFusion.Reporting.Dimension(98F, MindFusion.Reporting.MeasureUnit.Percent, 8F, MindFusion.Reporting.MeasureUnit.Millimeter));
             // 
             // label3
             // 
@@ -423,7 +423,7 @@ namespace MindFusion.Reporting.WinForms.Samples.CS.SideBySideReport
             this.dataRange5.Location = new MindFusion.Reporting.Location(2F, 42F);
             this.dataRange5.MasterDetailRelation = "CategoriesProducts";
             this.dataRange5.Name = "dataRange5";
-            this.dataRange5.Size = new System.Nullable<MindFusion.Reporting.Dimension>(new MindFusion.Reporting.Dimension(98F, MindFusion.Reporting.MeasureUnit.Mass, 8F, MindFusion.Reporting.MeasureUnit.Millimeter));
+            this.dataRange5.Size = new System.Nullable<MindFusion.Reporting.Dimension>(new MindFusion.Reporting.Dimension(98F, MindFusion.Reporting.MeasureUnit.Percent, 8F, MindFusion.Reporting.MeasureUnit.Millimeter));
             // 
             // dataRangeSection3
             // 
@@ -433,7 +433,7 @@ namespace MindFusion.Reporting.WinForms.Samples.CS.SideBySideReport
             this.dataRangeSection3.Items.Add(this.label15);
             this.dataRangeSection3.Items.Add(this.label16);
             this.dataRangeSection3.Name = "dataRangeSection3";
-            this.dataRangeSection3.Size = new System.Nullable<MindFusion.Reporting.Dimension>(new MindFusion.Reporting.Dimension(98F, MindFusion.Reporting.MeasureUnit.Mass, 8F, MindFusion.Reporting.MeasureUnit.Millimeter));
+            this.dataRangeSection3.Size = new System.Nullable<MindFusion.Reporting.Dimension>(new MindFusion.Reporting.Dimension(98F, MindFusion.Reporting.MeasureUnit.Percent, 8F, MindFusion.Reporting.MeasureUnit.Millimeter));
             // 
             // label13
             // 

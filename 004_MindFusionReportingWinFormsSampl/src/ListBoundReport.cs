@@ -74,7 +74,7 @@ namespace MindFusion.Reporting.WinForms.Samples.CS.Barcodes
             this.dataRange1.Location = new MindFusion.Reporting.Location(0F, 0F);
             this.dataRange1.Margin = new MindFusion.Reporting.Margins(0F, 0F, 0F, 10F);
             this.dataRange1.Name = "dataRange1";
-            this.dataRange1.Size = new Dimension(100F, MindFusion.Reporting.MeasureUnit.Percent, 153F, MindFusion.Reporting.MeasureUnit.Pixel);
+            this.dataRange1.Size = new Dimension(100F, MindFusion.Reporting.MeasureUnit.Percent, 153F, MindFusion.Reporting.MeasureUnit.Point);
             // 
             // barcode1
             // 

@@ -1,13 +1,15 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Drawing = System.Drawing;
 using Printing = System.Drawing.Printing;
 using MindFusion.Reporting;
 using MindFusion.Reporting.Export;
 
 namespace MindFusion.Reporting.WinForms.Samples.CS.Barcodes
 {
+    // Inside the namespace, so that it comes before the MindFusion.Drawing namespace.
+    using Drawing = System.Drawing;
+
     public class MainForm : System.Windows.Forms.Form
     {
         private IContainer components;
@@ -52,6 +54,7 @@ namespace MindFusion.Reporting.WinForms.Samples.CS.Barcodes
             PrintPreviewForm previewForm = new PrintPreviewForm();
             previewForm.Text = "Catalog Report (Preview)";
             previewForm.Document = printer;
+            previewForm.Options = previewOptions;
             previewForm.ShowDialog();
         }
 

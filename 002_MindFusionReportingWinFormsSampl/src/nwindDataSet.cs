@@ -1,0 +1,102 @@
+using System;
+using System.Configuration;
+using System.Data;
+using Microsoft.Data.Sqlite;
+
+namespace MindFusion.Reporting.WinForms.Samples.CS.SideBySideReports
+{
+    /// <summary>
+    /// Categories and their products from the sample database, related on CategoryID.
+    /// </summary>
+    public class nwindDataSet : DataSet
+    {
+        public nwindDataSet()
+        {
+            DataSetName = "nwindDataSet";
+            Categories = Tables.Add("Categories");
+            Categories.Columns.Add("CategoryID", typeof(int));
+            Categories.Columns.Add("CategoryName", typeof(string));
+            Categories.Columns.Add("Description", typeof(string));
+            Categories.Columns.Add("Picture", typeof(byte[]));
+            Products = Tables.Add("Products");
+            Products.Columns.Add("ProductID", typeof(int));
+            Products.Columns.Add("ProductName", typeof(string));
+            Products.Columns.Add("CategoryID", typeof(int));
+            Products.Columns.Add("QuantityPerUnit", typeof(string));
+            Products.Columns.Add("UnitPrice", typeof(decimal));
+            // No constraints: Products holds every category's rows, Categories only one.
+            Relations.Add(new DataRelation("CategoriesProducts",
+                Categories.Columns["CategoryID"], Products.Columns["CategoryID"], false));
+        }
+
+        public DataTable Categories { get; }
+
+        public DataTable Products { get; }
+    }
+}
+
+namespace MindFusion.Reporting.WinForms.Samples.CS.SideBySideReports.nwindDataSetTableAdapters
+{
+    /// <summary>
+    /// Queries the sample database that the "Nwind" connection string of App.config names.
+    /// </summary>
+    static class Nwind
+    {
+        /// <summary>
+        /// |DataDirectory| in the connection string stands for the folder of the exe.
+        /// </summary>
+        internal static SqliteConnection Connection()
+        {
+            return new SqliteConnection(ConfigurationManager.ConnectionStrings["Nwind"].ConnectionString
+                .Replace("|DataDirectory|", AppDomain.CurrentDomain.BaseDirectory));
+        }
+
+        internal static int Fill(DataTable table, bool clearBeforeFill, SqliteCommand command)
+        {
+            if (clearBeforeFill)
+                table.Clear();
+            using (SqliteConnection connection = Nwind.Connection())
+            {
+                command.Connection = connection;
+                connection.Open();
+                int count = 0;
+                using (SqliteDataReader reader = command.ExecuteReader())
+                    for (; reader.Read(); count++)
+                    {
+                        DataRow row = table.NewRow();
+                        for (int i = 0; i < reader.FieldCount; i++)
+                            row[reader.GetName(i)] = reader.GetValue(i);
+                        table.Rows.Add(row);
+                    }
+                return count;
+            }
+        }
+    }
+
+    public class ProductsTableAdapter
+    {
+        public bool ClearBeforeFill { get; set; } = true;
+
+        public int Fill(DataTable table)
+        {
+            return Nwind.Fill(table, ClearBeforeFill, new SqliteCommand(
+                "SELECT ProductID, ProductName, CategoryID, QuantityPerUnit, UnitPrice FROM Products"));
+        }
+    }
+
+    /// <summary>
+    /// Reads one category by its id.
+    /// </summary>
+    public class CategoryAdapter
+    {
+        public bool ClearBeforeFill { get; set; } = true;
+
+        public int FillBy(DataTable table, int categoryId)
+        {
+            SqliteCommand command = new SqliteCommand(
+                "SELECT CategoryID, CategoryName, Description, Picture FROM Categories WHERE CategoryID = @CategoryID");
+            command.Parameters.AddWithValue("@CategoryID", categoryId);
+            return Nwind.Fill(table, ClearBeforeFill, command);
+        }
+    }
+}
