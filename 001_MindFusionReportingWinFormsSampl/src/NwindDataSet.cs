@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Data;
 using Microsoft.Data.Sqlite;
 
@@ -36,49 +35,13 @@ namespace MindFusion.Reporting.WinForms.Samples.CS.CustomDrawing
 
 namespace MindFusion.Reporting.WinForms.Samples.CS.CustomDrawing.NwindDataSetTableAdapters
 {
-    /// <summary>
-    /// Queries the sample database that the "Nwind" connection string of App.config names.
-    /// </summary>
-    static class Nwind
-    {
-        /// <summary>
-        /// |DataDirectory| in the connection string stands for the folder of the exe.
-        /// </summary>
-        internal static SqliteConnection Connection()
-        {
-            return new SqliteConnection(ConfigurationManager.ConnectionStrings["Nwind"].ConnectionString
-                .Replace("|DataDirectory|", AppDomain.CurrentDomain.BaseDirectory));
-        }
-
-        internal static int Fill(DataTable table, bool clearBeforeFill, string sql)
-        {
-            if (clearBeforeFill)
-                table.Clear();
-            using (SqliteConnection connection = Nwind.Connection())
-            using (SqliteCommand command = new SqliteCommand(sql, connection))
-            {
-                connection.Open();
-                int count = 0;
-                using (SqliteDataReader reader = command.ExecuteReader())
-                    for (; reader.Read(); count++)
-                    {
-                        DataRow row = table.NewRow();
-                        for (int i = 0; i < reader.FieldCount; i++)
-                            row[reader.GetName(i)] = reader.GetValue(i);
-                        table.Rows.Add(row);
-                    }
-                return count;
-            }
-        }
-    }
-
     public class CategoriesTableAdapter
     {
         public bool ClearBeforeFill { get; set; } = true;
 
         public int Fill(DataTable table)
         {
-            return Nwind.Fill(table, ClearBeforeFill, "SELECT CategoryID, CategoryName, Description, Picture FROM Categories");
+            return Nwind.Fill(table, ClearBeforeFill, new SqliteCommand("SELECT CategoryID, CategoryName, Description, Picture FROM Categories"));
         }
     }
 
@@ -88,8 +51,8 @@ namespace MindFusion.Reporting.WinForms.Samples.CS.CustomDrawing.NwindDataSetTab
 
         public int Fill(DataTable table)
         {
-            return Nwind.Fill(table, ClearBeforeFill,
-                "SELECT CategoryID, CategoryName, ProductName, ProductSales FROM \"Sales by Category\"");
+            return Nwind.Fill(table, ClearBeforeFill, new SqliteCommand(
+                "SELECT CategoryID, CategoryName, ProductName, ProductSales FROM \"Sales by Category\""));
         }
     }
 

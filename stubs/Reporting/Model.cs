@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace MindFusion.Reporting
 {
-	public enum MeasureUnit { Millimeter, Point, Pixel, Percent }
+	public enum MeasureUnit { Millimeter, Point, Percent }
 
 	public enum PageOrientation { Portrait }
 
@@ -36,8 +36,7 @@ namespace MindFusion.Reporting
 				return value;
 			if (unit == MeasureUnit.Percent)
 				return value * whole / 100;
-			float perInch = unit == MeasureUnit.Millimeter ? 25.4f : unit == MeasureUnit.Point ? 72 : 96;
-			return value / perInch * PerInch(reportUnit);
+			return value / (unit == MeasureUnit.Millimeter ? 25.4f : 72) * PerInch(reportUnit);
 		}
 	}
 
