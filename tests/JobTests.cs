@@ -16,6 +16,9 @@ using Custom = MindFusion.Reporting.WinForms.Samples.CS.CustomDrawing;
 using SideBySide = MindFusion.Reporting.WinForms.Samples.CS.SideBySideReport;
 using Tickets = MindFusion.Reporting.WinForms.Samples.CS.Barcodes;
 
+// Windows Forms and libgdiplus under Mono are not safe to use from parallel tests.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>One test a job of ../shared/JOBS.md, through the reports as the programs build them.</summary>
