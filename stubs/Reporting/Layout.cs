@@ -93,14 +93,20 @@ namespace MindFusion.Reporting
 					y += line;
 					line = 0;
 				}
-				float height = Row(range, records, i, new RectangleF(x + m.Left, y + m.Top, size.Width, size.Height), page, clip, new List<Placed>());
-				if (into == null && y + m.Top + height > bottom && y > area.Top)
+				List<Placed> row = into ?? new List<Placed>();
+				float height = Row(range, records, i, new RectangleF(x + m.Left, y + m.Top, size.Width, size.Height), page, clip, row);
+				if (into == null)
 				{
-					if (++page == Pages.Count)
-						Pages.Add(new List<Placed>());
-					y = area.Top;
+					if (y + m.Top + height > bottom && y > area.Top)
+					{
+						if (++page == Pages.Count)
+							Pages.Add(new List<Placed>());
+						y = area.Top;
+						row.Clear();
+						height = Row(range, records, i, new RectangleF(x + m.Left, y + m.Top, size.Width, size.Height), page, clip, row);
+					}
+					Pages[page].AddRange(row);
 				}
-				height = Row(range, records, i, new RectangleF(x + m.Left, y + m.Top, size.Width, size.Height), page, clip, into ?? Pages[page]);
 				if (range.ArrangeByX)
 				{
 					x += m.Left + size.Width + m.Right;
