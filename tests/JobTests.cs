@@ -105,7 +105,7 @@ namespace Tests
             Assert.Equal(10, all.Count(p => p.Item is Barcode && (string)p.Value == "123456789012"));
             List<string> texts = Texts(all);
             DateTime date = new DateTime(DateTime.Today.Year, 12, 31, 18, 0, 0);
-            Assert.Equal(10, texts.Count(t => t == "Symphony Hall, " + date.ToString("dddd, MMMM dd, HHtt")));
+            Assert.Equal(10, texts.Count(t => t == "Symphony Hall, " + date.ToString("dddd, MMMM dd, ") + "6" + date.ToString("tt")));
             Assert.Equal(10, texts.Count(t => t == "$30.-"));
             Assert.Equal(10, texts.Count(t => t == "Reduced: $27.00"));
             Assert.Equal(Enumerable.Range(252, 10).Select(n => "Ticket Nr. " + n), texts.Where(t => t.StartsWith("Ticket")).Distinct());

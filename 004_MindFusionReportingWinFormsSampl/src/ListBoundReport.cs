@@ -114,7 +114,7 @@ namespace MindFusion.Reporting.WinForms.Samples.CS.Barcodes
             this.label2.Location = new MindFusion.Reporting.Location(24F, 12F);
             this.label2.Name = "label2";
             this.label2.Size = new Dimension(342F, 18F);
-            this.label2.Text = "[Address], [Date @ \"dddd, MMMM dd, HHtt\"]";
+            this.label2.Text = "[Address], [Date @ \"dddd, MMMM dd, htt\"]";
             // 
             // label3
             // 

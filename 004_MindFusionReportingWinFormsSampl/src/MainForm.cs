@@ -56,6 +56,8 @@ namespace MindFusion.Reporting.WinForms.Samples.CS.Barcodes
             previewForm.Document = printer;
             previewForm.Options = previewOptions;
             previewForm.ShowDialog();
+            previewForm.Dispose();
+            printer.Dispose();
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
