@@ -1,7 +1,6 @@
 using System.Drawing;
 using MindFusion.Reporting;
 using System.Drawing.Design;
-using System.Drawing;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
